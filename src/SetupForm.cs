@@ -163,7 +163,7 @@ namespace TorlaTia
             }
         }
 
-        void Button1Click(object sender, EventArgs e)
+        void ButtonOKClick(object sender, EventArgs e)
 		{
 			Settings.Instance.MainHotKey = GetHotKey( hotkeyControl1);
 
@@ -221,7 +221,7 @@ namespace TorlaTia
             richTextBox1.SelectionFont = Settings.Instance.Font ;
         }
 
-		void Button2Click(object sender, EventArgs e)
+		void ButtonCancelClick(object sender, EventArgs e)
 		{
             // Undoes any language preview from the dropdown by reapplying the saved code.
             Translation.Instance.SetLang( Settings.Instance.LangCode ) ;
@@ -692,7 +692,7 @@ namespace TorlaTia
             this.buttonOK.TabIndex = 1;
             this.buttonOK.Text = "OK";
             this.buttonOK.UseVisualStyleBackColor = true;
-            this.buttonOK.Click += new System.EventHandler(this.Button1Click);
+            this.buttonOK.Click += new System.EventHandler(this.ButtonOKClick);
             // 
             // buttonCancel
             // 
@@ -703,7 +703,7 @@ namespace TorlaTia
             this.buttonCancel.TabIndex = 2;
             this.buttonCancel.Text = "Cancel";
             this.buttonCancel.UseVisualStyleBackColor = true;
-            this.buttonCancel.Click += new System.EventHandler(this.Button2Click);
+            this.buttonCancel.Click += new System.EventHandler(this.ButtonCancelClick);
             // 
             // groupBoxSize
             // 
