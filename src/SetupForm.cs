@@ -69,9 +69,9 @@ namespace TorlaTia
             // selected.
             comboLang.SelectedIndex = 0;
             int i = 1;
-            foreach (KeyValuePair<string, string> aa in Translation.Instance.GetLangList())
+            foreach (KeyValuePair<string, string> lang in Translation.Instance.GetLangList())
             {
-                if (Settings.Instance.LangCode.Equals(aa.Key))
+                if (Settings.Instance.LangCode.Equals(lang.Key))
                     comboLang.SelectedIndex = i;
                 i++;
             }
@@ -156,8 +156,8 @@ namespace TorlaTia
                 comboLang.Items.Add(StringTranslation.GT("Automatic"));
                 comboLang.SelectedIndex = 0;              
 
-                foreach (KeyValuePair<string, string> aa in Translation.Instance.GetLangList())
-                    comboLang.Items.Add(aa.Value);
+                foreach (KeyValuePair<string, string> lang in Translation.Instance.GetLangList())
+                    comboLang.Items.Add(lang.Value);
 
                 this.Text = StringTranslation.GT("Settings") ;
             }
@@ -176,10 +176,10 @@ namespace TorlaTia
 
             // An empty code is kept when "Automatic" or an unlisted name is selected.
             Settings.Instance.LangCode = "";
-            foreach (KeyValuePair<string, string> aa in Translation.Instance.GetLangList())
+            foreach (KeyValuePair<string, string> lang in Translation.Instance.GetLangList())
             {
-                if (comboLang.Text.Equals(aa.Value))
-                    Settings.Instance.LangCode = aa.Key ;
+                if (comboLang.Text.Equals(lang.Value))
+                    Settings.Instance.LangCode = lang.Key ;
             }
             Translation.Instance.SetLang(Settings.Instance.LangCode);
 
@@ -251,10 +251,10 @@ namespace TorlaTia
             int index = comboLang.SelectedIndex;
 
             string code = "";
-            foreach (KeyValuePair<string, string> aa in Translation.Instance.GetLangList())
+            foreach (KeyValuePair<string, string> lang in Translation.Instance.GetLangList())
             {
-                if (comboLang.Text.Equals(aa.Value))
-                    code = aa.Key;
+                if (comboLang.Text.Equals(lang.Value))
+                    code = lang.Key;
             }
             // The chosen language is applied at once as a preview; Cancel reverts it and OK stores
             // it.
